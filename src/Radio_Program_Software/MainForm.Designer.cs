@@ -20,6 +20,7 @@ namespace Radio_Program_Software
             this.mnuTuning = new System.Windows.Forms.ToolStripMenuItem();
             this.labPort = new System.Windows.Forms.Label();
             this.cboPort = new System.Windows.Forms.ComboBox();
+            this.timerComm = new System.Windows.Forms.Timer(this.components);
             this.menuStrip.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -55,6 +56,11 @@ namespace Radio_Program_Software
             this.cboPort.Size = new System.Drawing.Size(250, 23);
             this.cboPort.TabIndex = 2;
             // 
+            // timerComm
+            // 
+            this.timerComm.Enabled = true;
+            this.timerComm.Tick += new System.EventHandler(this.timerComm_Tick);
+            // 
             // MainForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
@@ -81,5 +87,6 @@ namespace Radio_Program_Software
         private System.Windows.Forms.ToolStripMenuItem mnuTuning;
         private System.Windows.Forms.Label labPort;
         private System.Windows.Forms.ComboBox cboPort;
+        private System.Windows.Forms.Timer timerComm;
     }
 }
