@@ -3,5 +3,6 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 dotnet build tests/Radio_Program_Software.Tests.csproj
-timeout 600 xvfb-run -a mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}/nunit.consolerunner/3.16.3/tools/nunit3-console.exe" \
+gcc -shared -fPIC -o stubs/ptyioctl.so stubs/ptyioctl.c -ldl
+timeout 600 xvfb-run -a env LD_PRELOAD="$PWD/stubs/ptyioctl.so" mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}/nunit.consolerunner/3.16.3/tools/nunit3-console.exe" \
     tests/bin/Debug/net48/Radio_Program_Software.Tests.dll --noresult
