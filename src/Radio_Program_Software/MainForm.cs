@@ -50,7 +50,7 @@ namespace Radio_Program_Software
         public volatile bool flg_Connect = false;
         public volatile bool flg_CommCompleted = false;
         public byte[] bufCmdConnect = { (byte)'P', (byte)'R', (byte)'O', (byte)'G', (byte)'R', (byte)'A', (byte)'M' };
-        public volatile bool flg_CommError = false;//应答错误
+        private volatile bool flg_CommError = false;//应答错误
         private byte[] bufRecv = new byte[20];
         private readonly object commLock = new object();
         private TuningForm frmTuning = null;
