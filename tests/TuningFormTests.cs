@@ -147,6 +147,14 @@ namespace Radio_Program_Software.Tests
                     Assert.AreEqual("11", t.List1.Items[5].SubItems[3].Text);
                     Assert.AreEqual("22", t.List1.Items[5].SubItems[2].Text);
                     Assert.AreEqual("33", t.List2.Items[8].SubItems[2].Text);
+
+                    // Erased memory (0xFF 0xFF) shows as 65535 and is stored back as it was.
+                    main.TuneData[30] = 0xFF;
+                    main.TuneData[31] = 0xFF;
+                    t.ReadDataToUI();
+                    Assert.AreEqual("65535", t.List1.Items[15].SubItems[4].Text);
+                    t.SaveTuneData();
+                    Assert.AreEqual(new byte[] { 0xFF, 0xFF }, main.TuneData.Skip(30).Take(2).ToArray());
                 });
             }
         }

@@ -107,9 +107,9 @@ namespace Radio_Program_Software
             for (i = 0; i < 32; i += 2)
             {
                 int num;
-                // ToInt16 accepts up to 32767, and numRSSI caps input at 16383, so the high byte
-                // never exceeds 0x3F. Example: 4095 becomes 0x0F, 0xFF.
-                num = (int)Convert.ToInt16(List1.Items[i / 2].SubItems[4].Text);
+                // ToUInt16 accepts up to 65535, all that ReadDataToUI shows from two bytes (erased
+                // memory gives 0xFF, 0xFF). Example: 4095 becomes 0x0F, 0xFF.
+                num = (int)Convert.ToUInt16(List1.Items[i / 2].SubItems[4].Text);
                 pParentWin.TuneData[i] = (byte)(num >> 8);
                 pParentWin.TuneData[i + 1] = (byte)(num & 0xff);
             }
