@@ -92,6 +92,12 @@ namespace Radio_Program_Software.Tests
                     rssi.Value = 1000;
                     Assert.AreEqual("1000", t.List1.Items[15].SubItems[4].Text);
 
+                    // Y 0 is the header's top edge, kept on row 0.
+                    Click(t.List1, 200, 0);
+                    Assert.IsTrue(pwh.Visible);
+                    pwh.Value = 41;
+                    Assert.AreEqual("41", t.List1.Items[0].SubItems[2].Text);
+
                     // The frequency column opens nothing.
                     Click(t.List1, 100, 70);
                     Assert.IsFalse(rssi.Visible);
@@ -102,6 +108,12 @@ namespace Radio_Program_Software.Tests
                     Assert.IsTrue(amp.Visible);
                     amp.Value = 30;
                     Assert.AreEqual("30", t.List2.Items[1].SubItems[2].Text);
+
+                    // A drag released above the list is kept on row 0.
+                    Click(t.List2, 10, -20);
+                    Assert.IsTrue(amp.Visible);
+                    amp.Value = 31;
+                    Assert.AreEqual("31", t.List2.Items[0].SubItems[2].Text);
                 });
             }
         }

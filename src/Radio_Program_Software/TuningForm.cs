@@ -244,12 +244,16 @@ namespace Radio_Program_Software
             else
             {
                 // The header is 24 px high and rows are 23 px. Example: Y = 70 gives (70-24)/23 =
-                // 2. Integer division truncates toward zero, so a Y inside the header gives row 0.
-                // The clamp keeps clicks below the last row on row 15.
+                // 2. The clamps keep a release in the header or above the list on row 0 and
+                // clicks below the last row on row 15.
                 ListRow1 = (e.Y - 24) / 23;
                 if (ListRow1 > 15)
                 {
                     ListRow1 = 15;
+                }
+                else if (ListRow1 < 0)
+                {
+                    ListRow1 = 0;
                 }
                 // ListRow1 is set before the editor text is loaded, because the ValueChanged
                 // handlers write into the row it names.
@@ -360,12 +364,16 @@ namespace Radio_Program_Software
         private void List2_MouseUp(object sender, MouseEventArgs e)//数据表2鼠标按键
         {
             HideControl2();
-            // Same row formula as List1, with nine rows clamped to 8. There is no X test, so a
-            // click anywhere in a row opens the amplitude editor.
+            // Same row formula and clamps as List1, with nine rows clamped to 0..8. There is no X
+            // test, so a click anywhere in a row opens the amplitude editor.
             ListRow2 = (e.Y - 24) / 23;
             if (ListRow2 > 8)
             {
                 ListRow2 = 8;
+            }
+            else if (ListRow2 < 0)
+            {
+                ListRow2 = 0;
             }
             PositionControl_2();
 			numAmp.Text = List2.Items[ListRow2].SubItems[2].Text;
