@@ -1,6 +1,8 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using NUnit.Framework;
@@ -169,6 +171,51 @@ namespace Radio_Program_Software.Tests
                     Assert.AreEqual(new byte[] { 0xFF, 0xFF }, main.TuneData.Skip(30).Take(2).ToArray());
                 });
             }
+        }
+
+        [DllImport("libc")]
+        private static extern int setfsuid(int fsuid);
+
+        [Test]
+        public void OpenLoadsAReadOnlyFile()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "rps-" + Guid.NewGuid().ToString("N") + ".ltdat");
+            byte[] block = new byte[80];
+            block[0] = 0x01;
+            block[1] = 0x23;
+            block[64] = 7;
+            File.WriteAllBytes(file, block);
+            File.SetAttributes(file, FileAttributes.ReadOnly);
+            using (MainForm main = new MainForm())
+            {
+                InTuning(main, t =>
+                {
+                    // Picks the file in the file dialog and opens it as the user nobody, for whom a
+                    // read-only file is read-only even where the tests run as root.
+                    EventHandler idle = null;
+                    idle = (s, e) =>
+                    {
+                        Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !(f is MainForm || f is TuningForm));
+                        if (dialog == null || !dialog.Visible)
+                            return;
+                        Application.Idle -= idle;
+                        dialog.ActiveControl.Text = file;
+                        setfsuid(65534);
+                        ((Button)dialog.AcceptButton).PerformClick();
+                    };
+                    Application.Idle += idle;
+                    try { t.tbtnOpen.PerformClick(); }
+                    finally
+                    {
+                        Application.Idle -= idle;
+                        setfsuid(0);
+                    }
+                    Assert.AreEqual("291", t.List1.Items[0].SubItems[4].Text);
+                    Assert.AreEqual("7", t.List2.Items[0].SubItems[2].Text);
+                });
+            }
+            File.SetAttributes(file, FileAttributes.Normal);
+            File.Delete(file);
         }
 
         [Test]

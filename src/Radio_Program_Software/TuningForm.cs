@@ -658,7 +658,7 @@ namespace Radio_Program_Software
 			diolog.Filter = "TuneData(*.ltdat)|*.ltdat";
 			if (diolog.ShowDialog() == DialogResult.OK)
 			{
-				FileStream stream = new FileStream(diolog.FileName, FileMode.Open);
+				FileStream stream = new FileStream(diolog.FileName, FileMode.Open, FileAccess.Read);
 				stream.Read(pParentWin.TuneData, 0, pParentWin.TuneData.Length);
 				ReadDataToUI();
 				stream.Close();
