@@ -26,9 +26,9 @@ namespace Radio_Program_Software
         /// </summary>
         private System.Windows.Forms.ColumnHeader None;
         private System.Windows.Forms.ColumnHeader Freq;
-        private System.Windows.Forms.ColumnHeader Freq1;
-        private System.Windows.Forms.ColumnHeader Freq2;
-        private System.Windows.Forms.ColumnHeader Freq3;
+        private System.Windows.Forms.ColumnHeader PowerH;
+        private System.Windows.Forms.ColumnHeader PowerL;
+        private System.Windows.Forms.ColumnHeader RxSensitivity;
         private System.Windows.Forms.ImageList imgList;
         /// <summary>
         /// List2's column 0, also zero width, so its data columns are indices 1..2.
@@ -302,42 +302,42 @@ namespace Radio_Program_Software
         }
         public void PositionControl_1()
         {
-            int a = 0;
+            int firstRowY = 0;
             // Y of the first data row in form coordinates: 50 when OSstm is "WindowsXP", otherwise
             // 54 (List1 top 30 plus the 24 px header).
             string win = pParentWin.GetOS.OSstm;
             switch (win)
             {
                 case "WindowsXP":
-                    a = 50;
+                    firstRowY = 50;
                     break;
                 default:
-                    a = 54;
+                    firstRowY = 54;
                     break;
             }
             // X and widths line up with the cells: 166 = List1 left 15 + 1 px border + 150 for
             // Freq, and the widths 80, 80 and 120 match the columns. Example: row 3 on a non-XP
             // system sits at 54 + 3*23 = 123.
-            numPWH.SetBounds(166, a + ListRow1 * 23, 80, 24);
-            numPWL.SetBounds(246, a + ListRow1 * 23, 80, 24);
-            numRSSI.SetBounds(326, a + ListRow1 * 23, 120, 24);
+            numPWH.SetBounds(166, firstRowY + ListRow1 * 23, 80, 24);
+            numPWL.SetBounds(246, firstRowY + ListRow1 * 23, 80, 24);
+            numRSSI.SetBounds(326, firstRowY + ListRow1 * 23, 120, 24);
         }
         public void PositionControl_2()
         {
-            int a = 0;
+            int firstRowY = 0;
             string win = pParentWin.GetOS.OSstm;
             switch (win)
             {
                 case "WindowsXP":
-                    a = 50;
+                    firstRowY = 50;
                     break;
                 default:
-                    a = 54;
+                    firstRowY = 54;
                     break;
             }
             // 586 = List2 left 465 + 1 px border + 120 for the item column, so the editor covers
             // the amplitude column.
-            numAmp.SetBounds(586, a + ListRow2 * 23, 120, 24);
+            numAmp.SetBounds(586, firstRowY + ListRow2 * 23, 120, 24);
         }
         private void numPWH_ValueChanged(object sender, EventArgs e)
         {
@@ -733,9 +733,9 @@ namespace Radio_Program_Software
             this.List1 = new System.Windows.Forms.ListView();
             this.None = new System.Windows.Forms.ColumnHeader();
             this.Freq = new System.Windows.Forms.ColumnHeader();
-            this.Freq1 = new System.Windows.Forms.ColumnHeader();
-            this.Freq2 = new System.Windows.Forms.ColumnHeader();
-            this.Freq3 = new System.Windows.Forms.ColumnHeader();
+            this.PowerH = new System.Windows.Forms.ColumnHeader();
+            this.PowerL = new System.Windows.Forms.ColumnHeader();
+            this.RxSensitivity = new System.Windows.Forms.ColumnHeader();
             this.imgList = new System.Windows.Forms.ImageList(this.components);
             this.List2 = new System.Windows.Forms.ListView();
             this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
@@ -808,9 +808,9 @@ namespace Radio_Program_Software
             this.List1.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
             this.None,
             this.Freq,
-            this.Freq1,
-            this.Freq2,
-            this.Freq3});
+            this.PowerH,
+            this.PowerL,
+            this.RxSensitivity});
             this.List1.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
             this.List1.FullRowSelect = true;
             this.List1.GridLines = true;
@@ -858,26 +858,26 @@ namespace Radio_Program_Software
             this.Freq.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.Freq.Width = 150;
             // 
-            // Freq1
+            // PowerH
             // 
-            this.Freq1.DisplayIndex = 1;
-            this.Freq1.Text = "高功率";
-            this.Freq1.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.Freq1.Width = 80;
+            this.PowerH.DisplayIndex = 1;
+            this.PowerH.Text = "高功率";
+            this.PowerH.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.PowerH.Width = 80;
             // 
-            // Freq2
+            // PowerL
             // 
-            this.Freq2.DisplayIndex = 2;
-            this.Freq2.Text = "低功率";
-            this.Freq2.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.Freq2.Width = 80;
+            this.PowerL.DisplayIndex = 2;
+            this.PowerL.Text = "低功率";
+            this.PowerL.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.PowerL.Width = 80;
             // 
-            // Freq3
+            // RxSensitivity
             // 
-            this.Freq3.DisplayIndex = 3;
-            this.Freq3.Text = "接收灵敏度";
-            this.Freq3.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.Freq3.Width = 120;
+            this.RxSensitivity.DisplayIndex = 3;
+            this.RxSensitivity.Text = "接收灵敏度";
+            this.RxSensitivity.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.RxSensitivity.Width = 120;
             // 
             // imgList
             // 
