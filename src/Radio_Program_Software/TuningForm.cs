@@ -109,7 +109,7 @@ namespace Radio_Program_Software
                 int num;
                 // ToUInt16 accepts up to 65535, all that ReadDataToUI shows from two bytes (erased
                 // memory gives 0xFF, 0xFF). Example: 4095 becomes 0x0F, 0xFF.
-                num = (int)Convert.ToUInt16(List1.Items[i / 2].SubItems[4].Text);
+                num = Convert.ToUInt16(List1.Items[i / 2].SubItems[4].Text);
                 pParentWin.TuneData[i] = (byte)(num >> 8);
                 pParentWin.TuneData[i + 1] = (byte)(num & 0xff);
             }
@@ -305,8 +305,7 @@ namespace Radio_Program_Software
             int firstRowY = 0;
             // Y of the first data row in form coordinates: 50 when OSstm is "WindowsXP", otherwise
             // 54 (List1 top 30 plus the 24 px header).
-            string win = pParentWin.GetOS.OSstm;
-            switch (win)
+            switch (pParentWin.GetOS.OSstm)
             {
                 case "WindowsXP":
                     firstRowY = 50;
@@ -325,8 +324,7 @@ namespace Radio_Program_Software
         public void PositionControl_2()
         {
             int firstRowY = 0;
-            string win = pParentWin.GetOS.OSstm;
-            switch (win)
+            switch (pParentWin.GetOS.OSstm)
             {
                 case "WindowsXP":
                     firstRowY = 50;

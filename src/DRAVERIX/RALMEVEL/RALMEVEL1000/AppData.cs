@@ -167,8 +167,7 @@ namespace DRAVERIX.RALMEVEL.RALMEVEL1000
             System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf =
                 new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
             bf.Binder = new AppDataBinder();
-            AppData objAppData = (AppData)bf.Deserialize(s);
-            return objAppData;
+            return (AppData)bf.Deserialize(s);
         }
     }
 
