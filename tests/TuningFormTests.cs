@@ -204,11 +204,15 @@ namespace Radio_Program_Software.Tests
                         ((Button)dialog.AcceptButton).PerformClick();
                     };
                     Application.Idle += idle;
+                    // The dialog checks its current folder as nobody too, and the checkout's may be closed to nobody.
+                    string folder = Environment.CurrentDirectory;
+                    Environment.CurrentDirectory = Path.GetTempPath();
                     try { t.tbtnOpen.PerformClick(); }
                     finally
                     {
                         Application.Idle -= idle;
                         setfsuid(0);
+                        Environment.CurrentDirectory = folder;
                     }
                     Assert.AreEqual("291", t.List1.Items[0].SubItems[4].Text);
                     Assert.AreEqual("7", t.List2.Items[0].SubItems[2].Text);
